@@ -28,15 +28,15 @@ namespace Welrator.Debug.CLI.Commons
         internal CommonOptions(CommandLineApplication app, Func<string> passwordPrompt)
         {
             GetPassword = passwordPrompt;
-            _targetIpOption = app.Option("-t|--targetIP", "The target PLC IP address to monitor", CommandOptionType.SingleValue)
+            _targetIpOption = app.Option<string>("-t|--targetIP", "The target PLC IP address to monitor", CommandOptionType.SingleValue)
                 .IsRequired()
                 .Accepts(p => p.RegularExpression(ValidIpRegex));
-            _passwordFlag = app.Option("-p|--password",
+            _passwordFlag = app.Option<string>("-p|--password",
                    "Add a legitimation password for the PLC (e.g. \"-p:MY_PASSWORD\"), note that this password is submitted in clear text." + Environment.NewLine +
                    "If you use the flag without value (e.g. \"-p\") a secure prompt will appear and you can enter the password in a safe way.", CommandOptionType.SingleOrNoValue);
             // ExistingFile rejects a path that does not exist at parse time, before anything is
             // read.
-            _certificatePath = app.Option("-C|--certificate", "The file containing the certificate for communicating with the PLC.", CommandOptionType.SingleValue).Accepts(p => p.ExistingFile());
+            _certificatePath = app.Option<string>("-C|--certificate", "The file containing the certificate for communicating with the PLC.", CommandOptionType.SingleValue).Accepts(p => p.ExistingFile());
 
         }
 
